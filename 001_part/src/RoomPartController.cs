@@ -338,13 +338,13 @@ public class RoomPartController : MonoBehaviour
     {
         // The three slider values are captured on the frame the left button goes down. This
         // happens before the held-button block below, which runs in the same frame. They are read
-        // from static members of scene12, scene122 and scene123. The code does not check where the
+        // from static members of scene12, scene122 and Roll02. The code does not check where the
         // press lands, so any left click takes a new snapshot.
         if (Input.GetMouseButtonDown(0))
         {
             LeftRightValue = scene12.slidervalue2;
             zengoP = scene122.slidervalue4;
-            AngleValue = scene123.slidervalue3;
+            AngleValue = Roll02.slidervalue3;
         }
         // GetMouseButton is already true on the press frame, just after the snapshot above. The
         // comparison below therefore finds no change on that frame and does nothing.
@@ -356,7 +356,7 @@ public class RoomPartController : MonoBehaviour
             // every frame until release. Moving a slider back to its exact start value stops the
             // reapplying but leaves the parts see-through. Only the release block gives them their
             // normal look back.
-            if (!(LeftRightValue == scene12.slidervalue2 && zengoP == scene122.slidervalue4 && AngleValue == scene123.slidervalue3))
+            if (!(LeftRightValue == scene12.slidervalue2 && zengoP == scene122.slidervalue4 && AngleValue == Roll02.slidervalue3))
             {
                 // The marker's scale is set to 1 one axis at a time, giving (1,1,1) in the end. A
                 // uniform scale of 1 is what makes it visible. The release block hides it again by

@@ -45,7 +45,7 @@ public class Scene06 : UnityEngine.MonoBehaviour
         if(!(myTimer>0))
         {
             UnityEngine.Debug.Log("タイマーが0になりました");
-            new GameObject().AddComponent<Screenshot2>();
+            new GameObject().AddComponent<Screenshot>();
             UnityEngine.Object.Destroy(this.gameObject);
             Application.LoadLevelAdditiveAsync("scene07");
             Application.LoadLevelAdditiveAsync("scene16list");

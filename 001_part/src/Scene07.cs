@@ -41,7 +41,7 @@ public class Scene07 : UnityEngine.MonoBehaviour
 
     public virtual void Start()
     {
-        // Removes an object with the default name of new GameObject(), such as the Screenshot2
+        // Removes an object with the default name of new GameObject(), such as the Screenshot
         // holder Scene06 creates.
         Destroy(GameObject.Find("New Game Object"));
         ktcat3 = GameObject.Find("nullrfmsL");
