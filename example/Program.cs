@@ -131,11 +131,13 @@ public class Stage
         Host.MouseHeld = true;
     }
 
-    // The script class of that name, case aside, on the object given or on a new one of its name.
+    // The script class of that name, case aside, or null.
+    static Type Script(string name) => Scripts.FirstOrDefault(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
+
+    // The script class of that name on the object given, or on a new one of its name.
     MonoBehaviour Attach(string script, GameObject on)
     {
-        var type = Scripts.FirstOrDefault(t => string.Equals(t.Name, script, StringComparison.OrdinalIgnoreCase))
-            ?? throw new ArgumentException("no script or command " + script);
+        var type = Script(script) ?? throw new ArgumentException("no script or command " + script);
         var behaviour = (MonoBehaviour)(on ?? new GameObject { name = script }).AddComponent(type);
         // An empty Texture field gets a blank placeholder named after it, so each is distinct.
         foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -183,7 +185,7 @@ public class Stage
             string e = Host.Events[printed];
             Console.WriteLine("> " + e);
             string level = e.StartsWith("LoadLevel") ? e[(e.IndexOf(' ') + 1)..] : null;
-            if (level != null && Scripts.Any(t => string.Equals(t.Name, level, StringComparison.OrdinalIgnoreCase))) Attach(level, null);
+            if (level != null && Script(level) != null) Attach(level, null);
         }
     }
 
