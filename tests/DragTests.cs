@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -85,19 +86,30 @@ public class DragTests
     [InlineData("RoomPanelController", "press:500,690")]
     public void The_turn_slider_writes_its_value_into_the_room_rotation(string controller, string press)
     {
-        var stage = Stage.Run(controller, press);
+        var stage = new Stage();
+        stage.Scene["KT"].transform.localRotation = Quaternion.AngleAxis(40, new Vector3(0, 0, 1)); // an earlier turn
+        stage.Do(controller);
+        stage.Do(press);
+        stage.Frame();
 
         float value = (float)stage.Field("slidervalue");
         Assert.NotEqual(0f, value);
-        Assert.Equal(value, stage.Scene["KT"].transform.localRotation.z);
+        var turn = stage.Scene["KT"].transform.localRotation;
+        Assert.Equal(value, turn.z);
+        // A unit turn about z: the same value gives the same angle whatever the turn before it.
+        Assert.Equal(MathF.Sqrt(1 - value * value), turn.w, 5);
     }
 
     [Fact]
-    public void Turning_switches_the_drag_control_off_for_the_frame_in_which_the_slider_moves()
+    public void Turning_switches_the_drag_control_off_until_the_slider_is_let_go()
     {
         var stage = Stage.Run("RoomController", "press:500,870");
         Assert.False(Host.IsActive(stage.Scene["DragSC"]));
 
+        stage.Frame(); // still held, the slider no longer moving
+        Assert.False(Host.IsActive(stage.Scene["DragSC"]));
+
+        stage.Do("release");
         stage.Frame();
         Assert.True(Host.IsActive(stage.Scene["DragSC"]));
     }

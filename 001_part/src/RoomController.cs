@@ -6,8 +6,8 @@ using Boo.Lang.Runtime;
 /// Keeps the parts of four kitchen units (the tokaObj, toka2Obj, toka3Obj and toka4Obj groups)
 /// see-through while the left mouse button is held, and puts fixed shaders back on release. While
 /// the button is held, atObj is switched on by scaling it to 1 whenever one of the four hinge
-/// markers has an x scale of exactly 1. The OnGUI slider writes the z of KtObject's local rotation
-/// and turns PlayerY off during the calls in which the slider moves.
+/// markers has an x scale of exactly 1. The OnGUI slider turns KtObject about z and turns PlayerY
+/// off from the slider's first move until the button is let go.
 /// </summary>
 [Serializable]
 public class RoomController : MonoBehaviour
@@ -1485,7 +1485,8 @@ public class RoomController : MonoBehaviour
 	
 	/// <summary>
 	/// Runs several times per frame, once per GUI event (layout, repaint and input). The slider
-	/// state and the PlayerY switch below are worked out again on each call.
+	/// state is worked out again on each call; once the slider moves, PlayerY stays off until the
+	/// button is up.
 	/// </summary>
 	public virtual void OnGUI()
 	{
@@ -1506,31 +1507,29 @@ public class RoomController : MonoBehaviour
 		// The left end of the slider is 0.71 and the right end is -0.71, so dragging right lowers
 		// the value. The rect is in 1024-wide layout units and is scaled by the matrix set above.
 		slidervalue = GUI.HorizontalSlider(new Rect(312f, 684f, 396f, 40f), slidervalue, 0.71f, -0.71f);
-		// GUI.changed is true only in the call where the slider's value changed. Every other call,
-		// including repaint and layout, takes the else branch. PlayerY is therefore off only for
-		// the calls in which the slider is moving.
+		// GUI.changed is true only in the call where the slider's value changed. The other calls,
+		// repaint and layout among them, leave PlayerY off while the button is held, so the drag
+		// controller's Update stays paused until the slider is let go.
 		if (GUI.changed)
 		{
 			// Boo runtime string concatenation. It logs once for each event that changes the
 			// slider.
 			Debug.Log(RuntimeServices.op_Addition("slidervalue ", slidervalue));
 			float num2 = slidervalue;
-			Quaternion localRotation = KtObject.transform.localRotation;
-			// Only the quaternion's z is replaced; x, y and w keep their current values. The
-			// rotation that results therefore depends on KtObject's existing rotation as well as
-			// on the slider.
+			// A turn about z alone: z takes the slider value and w keeps the quaternion at unit
+			// length, so the rotation depends on the slider only.
+			Quaternion localRotation = new Quaternion(0f, 0f, 0f, Mathf.Sqrt(1f - num2 * num2));
 			localRotation.z = num2;
 			Quaternion localRotation2 = localRotation;
 			KtObject.transform.localRotation = localRotation2;
 			// Deactivates PlayerY and all its children. Inactive objects get no Update calls, so
-			// the drag controller does not run while the slider is changing.
+			// the drag controller does not run while the slider is held.
 			PlayerY.SetActiveRecursively(false);
 		}
-		else
+		else if (!Input.GetMouseButton(0))
 		{
-			// This is the state PlayerY returns to on the first call after the slider stops
-			// changing. It is reapplied on every such call, so any other code that turns PlayerY
-			// off is undone here.
+			// This is the state PlayerY returns to once the button is up. It is reapplied on every
+			// such call, so any other code that turns PlayerY off is undone here.
 			PlayerY.SetActiveRecursively(true);
 		}
 	}

@@ -1398,9 +1398,9 @@ public class RoomPanelController : MonoBehaviour {
 		// target is left alone until then.
 		if (GUI.changed) {
 			Debug.Log("slidervalue "+slidervalue);
-			// Only the z component of the current local rotation is replaced. The other components
-			// are taken from the target's current rotation.
-			var qtrn = RotateTarget.transform.localRotation;
+			// A turn about z alone: z takes the slider value and w keeps the quaternion at unit
+			// length, so the same value always gives the same angle whatever the turn before it.
+			var qtrn = new Quaternion(0, 0, 0, Mathf.Sqrt(1 - slidervalue * slidervalue));
 			qtrn.z = slidervalue;
 			// Since Update compares slidervalue with rollP, a slider move alone is enough to turn
 			// the parts see-through while the button is held.

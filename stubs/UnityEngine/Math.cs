@@ -140,6 +140,7 @@ namespace UnityEngine
         public static float Abs(float f) => MathF.Abs(f);
         public static float Sin(float f) => MathF.Sin(f);
         public static float Asin(float f) => MathF.Asin(f);
+        public static float Sqrt(float f) => MathF.Sqrt(f);
         public static int Min(int a, int b) => Math.Min(a, b);
 
         // t is clamped to 0..1.
