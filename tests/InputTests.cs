@@ -61,4 +61,19 @@ public class InputTests
             Console.SetOut(console);
         }
     }
+
+    [Theory]
+    [InlineData("Scene10")]
+    [InlineData("Scene11")]
+    [InlineData("Scene14")]
+    public void A_flick_carries_the_list_on_after_release_until_it_comes_to_rest(string list)
+    {
+        var stage = Stage.Run(list, "touch:Moved,100,400,0,30", "frames:1", "touch:Ended,100,430,0,30");
+
+        stage.Do("frames:40");
+        float rest = ((Vector2)stage.Field("scrollPosition")).y;
+        Assert.True(rest > 30f, $"rest at {rest}");
+        stage.Do("frames:10");
+        Assert.Equal(rest, ((Vector2)stage.Field("scrollPosition")).y);
+    }
 }

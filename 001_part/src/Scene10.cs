@@ -146,7 +146,8 @@ public class Scene10 : MonoBehaviour
 				t /= inertiaDuration;		
 				
 				float 	v = Mathf.Lerp(scrollVelocity, 0, t);
-				if (t >= inertiaDuration)		scrollVelocity = 0;
+				scrollPosition.y += v * Time.deltaTime;
+				if (t >= 1)		scrollVelocity = 0;
 			}			
         }
 		else 

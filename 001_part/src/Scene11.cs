@@ -88,9 +88,10 @@ public class Scene11 : MonoBehaviour {
                 timeSinceTouchRelease /= inertiaDuration;
                 // If touch phase has ended, Decrease scroll velocity slowly over time 
                 var t = Mathf.Lerp(scrollVelocity, 0, timeSinceTouchRelease);
-                // This compares the normalized time against inertiaDuration. With 0.5, velocity is
-                // cleared once the ratio reaches 0.5, which is 0.25 s after release.
-                if (!(timeSinceTouchRelease < inertiaDuration)) {
+                scrollPosition.y += t * Time.deltaTime;
+                // The ratio reaches 1 once inertiaDuration has passed since release, when the
+                // velocity has slowed to 0.
+                if (!(timeSinceTouchRelease < 1)) {
                     scrollVelocity = 0;
                     // Animation is done, or user has touched screen again to stop scrolling 
                 }

@@ -134,10 +134,10 @@ public class Scene14	: MonoBehaviour
                 t = Time.time;
                 t -= timeTouchPhaseEnded;
                 t /= inertiaDuration;
+                scrollPosition.y += Mathf.Lerp(scrollVelocity, 0, t) * Time.deltaTime;
 
-                // t is already divided by inertiaDuration, yet it is compared against
-                // inertiaDuration again. With 0.5 the velocity is cleared 0.25 s after release.
-                if (t >= inertiaDuration) {
+                // t reaches 1 once inertiaDuration has passed since release.
+                if (t >= 1) {
                     scrollVelocity = 0;
                 }
             }
