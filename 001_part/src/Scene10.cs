@@ -469,8 +469,8 @@ public class Scene10 : MonoBehaviour
 		
 		// determine which row we're on
 		int 	touchedRowIndex = (int)( touchRelativeY / rowSize.y );
-		// The index is capped at numRows. Nothing bounds it from below.
-		touchedRowIndex			= Mathf.Min(touchedRowIndex, numRows);
+		// The index is kept between the first row and the last.
+		touchedRowIndex			= Mathf.Clamp(touchedRowIndex, 0, numRows - 1);
 		
 		return 					touchedRowIndex;
 	}

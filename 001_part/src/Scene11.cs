@@ -247,7 +247,7 @@ public class Scene11 : MonoBehaviour {
         // Divide by height of each selectable row 
         var rowIndex = (int)(index / rowSize.y);
         // Make sure we're not out of bounds 
-        rowIndex = Mathf.Min(rowIndex, numRows);
+        rowIndex = Mathf.Clamp(rowIndex, 0, numRows - 1);
         // Touch y starts at the screen bottom and rows count from the top, hence the flip above.
         // For example, with height 768, touch y 600, no scroll or margins and rowSize.y 150, the
         // result is (768-600)/150 = row 1.

@@ -490,7 +490,7 @@ public class Scene14	: MonoBehaviour
         idx = ((int)(posY / rowSize.y));
 
         // make sure it's within bounds
-        idx = Mathf.Min(idx, numRows);
+        idx = Mathf.Clamp(idx, 0, numRows - 1);
 
         return idx;
     }

@@ -141,7 +141,9 @@ namespace UnityEngine
         public static float Sin(float f) => MathF.Sin(f);
         public static float Asin(float f) => MathF.Asin(f);
         public static float Sqrt(float f) => MathF.Sqrt(f);
-        public static int Min(int a, int b) => Math.Min(a, b);
+
+        // Below min gives min, else above max gives max, in that order.
+        public static int Clamp(int value, int min, int max) => value < min ? min : value > max ? max : value;
 
         // t is clamped to 0..1.
         public static float Lerp(float a, float b, float t) => a + (b - a) * Math.Clamp(t, 0f, 1f);
