@@ -369,19 +369,19 @@ public class Scene14	: MonoBehaviour
 				y = 1700;
 			}else if (i == 35){
 				t = X40RearWalnutTexture;
-				tex_name = " V30 リアロウォールナット";
+				tex_name = " X40 リアロウォールナット";
 				y = 1750;
 			}else if (i == 36){
 				t = X40RearCherryTexture;
-				tex_name = " V30 リアロチェリー";
+				tex_name = " X40 リアロチェリー";
 				y = 1800;
 			}else if (i == 37){
 				t = X40RearOakTexture;
-				tex_name = " V30 リアロオーク";
+				tex_name = " X40 リアロオーク";
 				y = 1850;
 			}else if (i == 38){
 				t = X40RearMapleTexture;
-				tex_name = " V30 リアロメープル";
+				tex_name = " X40 リアロメープル";
 				y = 1900;
 			}else if (i == 39){
 				t = G40DarkBrownTexture;
