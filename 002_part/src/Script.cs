@@ -5,14 +5,15 @@ public class FileResize : MonoBehaviour
 {
 	private static AndroidJavaClass GetPluginClass()
 	{
-		// Each call builds a new AndroidJavaClass bridge to the Java class; the name must match
-		// the plugin's package and class exactly or the lookup fails at runtime.
+		// Each call builds a new AndroidJavaClass bridge to the Java class, which the caller
+		// disposes; the name must match the plugin's package and class exactly or the lookup
+		// fails at runtime.
 		AndroidJavaClass playerClass = new AndroidJavaClass ("com.unity3d.resize.FileResize");
 		return playerClass;
 	}
 
 	public static void Install(int ox, int oy, int width, int height) { 
-		GetPluginClass().CallStatic("install", ox, oy, width, height);
+		using (var plugin = GetPluginClass()) plugin.CallStatic("install", ox, oy, width, height);
 	}
 }
 [System.Serializable]
@@ -37,10 +38,10 @@ public class TextOverlay : MonoBehaviour
 	/// Position and size are passed straight to the Java install method as four ints.
 	/// </summary>
 	public static void Install(int ox, int oy, int width, int height) { 
-		GetPluginClass().CallStatic("install", ox, oy, width, height);
+		using (var plugin = GetPluginClass()) plugin.CallStatic("install", ox, oy, width, height);
 	}
 
 	public static void SetText(string text, int textSize) { 
-		GetPluginClass().CallStatic("setText", text, textSize);
+		using (var plugin = GetPluginClass()) plugin.CallStatic("setText", text, textSize);
 	}
 }

@@ -120,8 +120,8 @@ namespace UnityEngine
         static byte[] BigEndian(int value) => [(byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value];
     }
 
-    // There is no Android here: each call is kept as a host event.
-    public class AndroidJavaClass
+    // There is no Android here: each call is kept as a host event, and there is no Java reference to free.
+    public class AndroidJavaClass : IDisposable
     {
         readonly string className;
 
@@ -129,5 +129,9 @@ namespace UnityEngine
 
         public void CallStatic(string methodName, params object[] args) =>
             Host.Event($"AndroidJavaClass {className}.{methodName}({string.Join(", ", args)})");
+
+        public void Dispose()
+        {
+        }
     }
 }
