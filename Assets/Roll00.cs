@@ -35,8 +35,4 @@ public class Roll00 : MonoBehaviour
 		GUI.depth = 1;
 		GUI.DrawTexture(new Rect(0f, 0f, 1280f, 800f), background);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -168,8 +168,4 @@ public class Roll01 : MonoBehaviour
 			Application.LoadLevelAdditiveAsync("scene10");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

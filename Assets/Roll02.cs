@@ -83,8 +83,4 @@ public class Roll02 : MonoBehaviour
 			Camera.main.transform.localPosition = svTrans4;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -118,10 +118,6 @@ public class RoomController : MonoBehaviour
 	public float slidervalue;
 	public GUISkin skin;
 	
-	public RoomController()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		// Every object is looked up by name once. GameObject.Find skips inactive objects and

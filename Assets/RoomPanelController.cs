@@ -1409,7 +1409,4 @@ public class RoomPanelController : MonoBehaviour {
 		}
 		
 	}
-	
-	public virtual void  Main (){
-	}
 }

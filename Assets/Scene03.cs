@@ -84,8 +84,4 @@ public class Scene03 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

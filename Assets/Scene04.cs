@@ -48,8 +48,4 @@ public class Scene04 : MonoBehaviour
 		Matrix4x4 svMat = Matrix4x4.Scale(new Vector3(wscale, wscale, wscale));
 		GUI.matrix = svMat;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -10,9 +10,6 @@ public class Scene06 : UnityEngine.MonoBehaviour
     public float offsetY;
     public int frameCount;
     public float myTimer;
-    public Scene06()
-    {
-    }
 
     /// <summary>
     /// Plays a 16x16 sprite sheet while myTimer runs, then hands off to scene07 and scene16list.
@@ -62,9 +59,4 @@ public class Scene06 : UnityEngine.MonoBehaviour
         GUI.DrawTexture(new Rect(0.0f,0.0f,1280.0f,800.0f), background);
         GUI.DrawTextureWithTexCoords(new Rect(512,272,256,256), backgroundImage, new Rect(offsetX,offsetY,0.0625f,0.0625f));
     }
-
-    public virtual void Main()
-    {
-    }
-
 }

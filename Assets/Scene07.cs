@@ -35,9 +35,6 @@ public class Scene07 : UnityEngine.MonoBehaviour
     public GameObject reflectorZoomRight;
     public GameObject kitchenPanelLeft;
     public GameObject kitchenPanelRight;
-    public Scene07()
-    {
-    }
 
     public virtual void Start()
     {
@@ -139,9 +136,4 @@ public class Scene07 : UnityEngine.MonoBehaviour
             Application.LoadLevelAdditiveAsync("scene10");
         }
     }
-
-    public virtual void Main()
-    {
-    }
-
 }

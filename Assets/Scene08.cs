@@ -8,9 +8,6 @@ public class Scene08 : UnityEngine.MonoBehaviour
     public GameObject PlayerS2;
     public float myTimer;
     public GameObject PlayerKK;
-    public Scene08()
-    {
-    }
 
     /// <summary>
     /// These are hidden in Awake, before Start requests the screenshot, so they stay out of the
@@ -48,9 +45,4 @@ public class Scene08 : UnityEngine.MonoBehaviour
     {
         GUI.skin = skin;
     }
-
-    public virtual void Main()
-    {
-    }
-
 }

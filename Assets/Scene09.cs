@@ -12,9 +12,6 @@ public class Scene09 : UnityEngine.MonoBehaviour
     public GameObject PlayerS2;
     public float myTimer;
     public GameObject PlayerKK;
-    public Scene09()
-    {
-    }
 
     public virtual void Start()
     {
@@ -70,9 +67,4 @@ public class Scene09 : UnityEngine.MonoBehaviour
         // Centred in the 1280x752 area: 512+128 = 640, 248+128 = 376.
         GUI.DrawTextureWithTexCoords(new Rect(512,248,256,256), backgroundImage, new Rect(offsetX,offsetY,0.0625f,0.0625f));
     }
-
-    public virtual void Main()
-    {
-    }
-
 }

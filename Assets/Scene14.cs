@@ -494,8 +494,4 @@ public class Scene14	: MonoBehaviour
 
         return idx;
     }
-    
-    public virtual void  Main (){
-    }
-
 }

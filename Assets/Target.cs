@@ -29,8 +29,4 @@ public class Target : MonoBehaviour
 		Vector3 pos = new Vector3(UnityEngine.Random.Range(minX, maxX), UnityEngine.Random.Range(minY, maxY), (float)0);
 		transform.position = pos;
 	}
-
-	public virtual void Main()
-	{
-	}
 }
