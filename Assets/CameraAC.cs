@@ -21,9 +21,9 @@ public class CameraAC : MonoBehaviour
         // X tilt of -1..1 maps to -80..100 degrees; a level device gives 10.
         angle = (Input.acceleration.x * 90.0f + 10.0f);
 
-        slidervalue2 = Input.acceleration.y * 1.0f;
+        slidervalue2 = Input.acceleration.y;
 
-        slidervalue3 = Input.acceleration.z * 1.0f;
+        slidervalue3 = Input.acceleration.z;
 
         slidervalue4 = Camera.main.fieldOfView;
 

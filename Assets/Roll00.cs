@@ -15,8 +15,7 @@ public class Roll00 : MonoBehaviour
 	public virtual void Start()
 	{
 		new GameObject().AddComponent<pngdelete>();
-		GameObject go = GameObject.Find("Start");
-		UnityEngine.Object.Destroy(go);
+		UnityEngine.Object.Destroy(GameObject.Find("Start"));
 		// Roll01 is loaded on top of this scene rather than replacing it.
 		Application.LoadLevelAdditiveAsync("Roll01");
 	}
@@ -29,7 +28,7 @@ public class Roll00 : MonoBehaviour
 	{
 		// GUI is laid out on a 1280-wide design canvas and scaled evenly by screen width, e.g. 640
 		// px gives 0.5.
-		float wscale = (float)Screen.width / 1280f;
+		float wscale = Screen.width / 1280f;
 		Matrix4x4 svMat = Matrix4x4.Scale(new Vector3(wscale, wscale, wscale));
 		GUI.matrix = svMat;
 		GUI.depth = 1;

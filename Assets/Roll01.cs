@@ -70,8 +70,7 @@ public class Roll01 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		GameObject go = GameObject.Find("Load");
-		UnityEngine.Object.Destroy(go);
+		UnityEngine.Object.Destroy(GameObject.Find("Load"));
 		Application.LoadLevelAdditiveAsync("scene16list2");
 		// ktcat3 and ktcat4 point at the same objects as ktrfmsL and ktrfmsR.
 		ktcat3 = GameObject.Find("nullrfmsL");
@@ -91,24 +90,19 @@ public class Roll01 : MonoBehaviour
 	{
 		// Counts down only while positive and then clamps to exactly 0. The save button's equality
 		// check relies on that 0.
-		float num = myTimer;
-		bool flag = !(num <= (float)0);
-		if (flag)
+		if (!(myTimer <= 0))
 		{
 			myTimer -= Time.deltaTime;
 		}
-		bool flag2 = !(myTimer > (float)0);
-		if (flag2)
+		if (!(myTimer > 0))
 		{
 			Debug.Log("タイマーが0になりました");
 			myTimer = 0f;
 		}
 		// Escape is the Android back key, so pressing it quits the app.
-		bool flag3 = Application.platform == RuntimePlatform.Android;
-		if (flag3)
+		if (Application.platform == RuntimePlatform.Android)
 		{
-			bool flag4 = Input.GetKey(KeyCode.Escape);
-			if (flag4)
+			if (Input.GetKey(KeyCode.Escape))
 			{
 				Application.Quit();
 			}
@@ -118,13 +112,12 @@ public class Roll01 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = skin;
-		float wscale = (float)Screen.width / 1280f;
+		float wscale = Screen.width / 1280f;
 		Matrix4x4 svMat = Matrix4x4.Scale(new Vector3(wscale, wscale, wscale));
 		GUI.matrix = svMat;
 		// The toolbar strip spans y 664 to 712 on the 1280x800 canvas.
 		GUI.DrawTexture(new Rect(0f, 664f, 1280f, 48f), kuroami);
-		bool flag = GUI.Button(new Rect(4f, 668f, 216f, 40f), camIcon);
-		if (flag)
+		if (GUI.Button(new Rect(4f, 668f, 216f, 40f), camIcon))
 		{
 			Debug.Log("Camera bottun pushed");
 			// Removes this toolbar and the GUIO and GUIBS objects while return2 loads.
@@ -133,36 +126,29 @@ public class Roll01 : MonoBehaviour
 			UnityEngine.Object.Destroy(GameObject.Find("GUIO"));
 			UnityEngine.Object.Destroy(GameObject.Find("GUIBS"));
 		}
-		bool flag2 = GUI.Button(new Rect(1134f, 668f, 142f, 40f), saveIcon);
-		if (flag2)
+		if (GUI.Button(new Rect(1134f, 668f, 142f, 40f), saveIcon))
 		{
-			float num = myTimer;
 			// Acts only when the timer is 0. Setting it to 1 ignores repeat presses for about a
 			// second.
-			bool flag3 = num == (float)0;
-			if (flag3)
+			if (myTimer == 0)
 			{
 				myTimer = 1f;
 				Debug.Log("SAVE bottun pushed");
-				GameObject go = GameObject.Find("save");
-				UnityEngine.Object.Destroy(go);
+				UnityEngine.Object.Destroy(GameObject.Find("save"));
 				Application.LoadLevelAdditiveAsync("scene08");
 			}
 		}
-		bool flag4 = GUI.Button(new Rect(224f, 668f, 216f, 40f), cnfIcon);
-		if (flag4)
+		if (GUI.Button(new Rect(224f, 668f, 216f, 40f), cnfIcon))
 		{
 			Debug.Log("Config bottun pushed");
 			Application.LoadLevelAdditiveAsync("Roll02");
 		}
-		bool flag5 = GUI.Button(new Rect(838f, 668f, 142f, 40f), kitIcon);
-		if (flag5)
+		if (GUI.Button(new Rect(838f, 668f, 142f, 40f), kitIcon))
 		{
 			Debug.Log("Kitchen bottun pushed");
 			Application.LoadLevelAdditiveAsync("scene16list2");
 		}
-		bool flag6 = GUI.Button(new Rect(986f, 668f, 142f, 40f), itaIcon);
-		if (flag6)
+		if (GUI.Button(new Rect(986f, 668f, 142f, 40f), itaIcon))
 		{
 			Debug.Log("Color bottun pushed");
 			Application.LoadLevelAdditiveAsync("scene10");

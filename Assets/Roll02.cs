@@ -40,21 +40,19 @@ public class Roll02 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = skin;
-		float wscale = (float)Screen.width / 1280f;
+		float wscale = Screen.width / 1280f;
 		Matrix4x4 svMat = Matrix4x4.Scale(new Vector3(wscale, wscale, wscale));
 		GUI.matrix = svMat;
 		// The top end is 53 and the bottom is 13, so dragging down narrows the field of view and
 		// zooms in.
 		slidervalue3 = GUI.VerticalSlider(new Rect(1180f, 178f, 40f, 396f), slidervalue3, 53f, 13f);
-		bool flag = GUI.changed;
-		if (flag)
+		if (GUI.changed)
 		{
 			Debug.Log(RuntimeServices.op_Addition("slidervalue3 ", Mathf.Floor(slidervalue3)));
 			Camera.main.fieldOfView = Mathf.Floor(slidervalue3);
 			// Offsets scale inversely with the field of view. At 33 the value is 2607/16.5/158 =
 			// 1, giving plane x -86 and camera x 66. At 13 the plane goes to about -218.
-			bool flag2 = !(Mathf.Floor(slidervalue3) < (float)13) && !(Mathf.Floor(slidervalue3) > (float)53);
-			if (flag2)
+			if (!(Mathf.Floor(slidervalue3) < 13) && !(Mathf.Floor(slidervalue3) > 53))
 			{
 				float deltaTi = -(2607f / (Mathf.Floor(slidervalue3) / 2f) / 158f) * 86f;
 				Vector3 svTrans = planeD.transform.localPosition;
@@ -66,8 +64,7 @@ public class Roll02 : MonoBehaviour
 				Camera.main.transform.localPosition = svTrans2;
 			}
 		}
-		bool flag3 = GUI.Button(new Rect(1180f, 140f, 40f, 40f), resetIcon2);
-		if (flag3)
+		if (GUI.Button(new Rect(1180f, 140f, 40f, 40f), resetIcon2))
 		{
 			Debug.Log("Reset bottun pushed");
 			// Reset uses fixed values: field of view 33, plane x -88, camera x 70.

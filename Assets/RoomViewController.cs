@@ -23,9 +23,9 @@ public class RoomViewController : UnityEngine.MonoBehaviour
 	public UnityEngine.GameObject PlayerK;
 	public UnityEngine.GameObject PlayerF;
 	public UnityEngine.GameObject PlayerKK;
-	public float myTimer= ((float)0);
-	public float rectPos= ((float)0);
-	public float rectPos2= ((float)0);
+	public float myTimer= 0;
+	public float rectPos= 0;
+	public float rectPos2= 0;
 	public UnityEngine.Texture escIcon;
 	public int count= 0;
 	public UnityEngine.GUISkin skin;

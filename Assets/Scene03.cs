@@ -31,23 +31,18 @@ public class Scene03 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = myTimer;
-		bool flag = !(num <= (float)0);
-		if (flag)
+		if (!(myTimer <= 0))
 		{
 			myTimer -= Time.deltaTime;
 		}
-		bool flag2 = !(myTimer > (float)0);
-		if (flag2)
+		if (!(myTimer > 0))
 		{
 			Debug.Log("タイマーが0になりました");
 			myTimer = 0f;
 		}
-		bool flag3 = Application.platform == RuntimePlatform.Android;
-		if (flag3)
+		if (Application.platform == RuntimePlatform.Android)
 		{
-			bool flag4 = Input.GetKey(KeyCode.Escape);
-			if (flag4)
+			if (Input.GetKey(KeyCode.Escape))
 			{
 				Application.Quit();
 			}
@@ -56,7 +51,7 @@ public class Scene03 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		float wscale = (float)Screen.width / 1280f;
+		float wscale = Screen.width / 1280f;
 		Matrix4x4 svMat = Matrix4x4.Scale(new Vector3(wscale, wscale, wscale));
 		GUI.matrix = svMat;
 		GUI.depth = 2;
@@ -65,13 +60,10 @@ public class Scene03 : MonoBehaviour
 		GUI.skin = skin;
 		// The timer lets one capture start per second. A press while it is still counting down
 		// does nothing.
-		bool flag = GUI.Button(new Rect(612f, 695f, 55f, 55f), camIcon);
-		if (flag)
+		if (GUI.Button(new Rect(612f, 695f, 55f, 55f), camIcon))
 		{
 			Debug.Log("camIcon bottun pushed");
-			float num = myTimer;
-			bool flag2 = num == (float)0;
-			if (flag2)
+			if (myTimer == 0)
 			{
 				myTimer = 1f;
 				// Stops the webcam feed and turns off gyro rotation so the view stays still while

@@ -24,16 +24,13 @@ public class Scene04 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = myTimer;
-		bool flag = !(num <= (float)0);
-		if (flag)
+		if (!(myTimer <= 0))
 		{
 			myTimer -= Time.deltaTime;
 		}
-		bool flag2 = !(myTimer > (float)0);
 		// At 0 (at once if myTimer starts at 0), this object is destroyed and scene06 loads, so
 		// the load happens only once.
-		if (flag2)
+		if (!(myTimer > 0))
 		{
 			Debug.Log("タイマーが0になりました");
 			UnityEngine.Object.Destroy(gameObject);
@@ -44,7 +41,7 @@ public class Scene04 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = skin;
-		float wscale = (float)Screen.width / 1280f;
+		float wscale = Screen.width / 1280f;
 		Matrix4x4 svMat = Matrix4x4.Scale(new Vector3(wscale, wscale, wscale));
 		GUI.matrix = svMat;
 	}

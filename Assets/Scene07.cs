@@ -60,8 +60,7 @@ public class Scene07 : UnityEngine.MonoBehaviour
         // Destroy is deferred to the end of the frame. Disabling CameraWC first keeps it from
         // rendering, or being returned as Camera.main below, before then.
         Destroy(GameObject.Find("CameraWC"));
-        string dev = null;
-        dev = SystemInfo.deviceModel;
+        string dev = SystemInfo.deviceModel;
         // Needs an exact model-string match. Any other device gets 33.
         if(dev=="asus ME302KL")
         Camera.main.fieldOfView = 37;

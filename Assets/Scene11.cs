@@ -80,8 +80,7 @@ public class Scene11 : MonoBehaviour {
             // Nothing is selected anymore 
             if (scrollVelocity != 0) {
                 // Update scrolling animation 
-                var timeSinceTouchRelease = default(float);
-                timeSinceTouchRelease = Time.time;
+                var timeSinceTouchRelease = Time.time;
                 timeSinceTouchRelease -= timeTouchPhaseEnded;
                 // Elapsed time since release as a fraction of inertiaDuration. For example, 0.25 s
                 // after lift-off divided by 0.5 gives 0.5.

@@ -7,7 +7,7 @@ public class Scene14	: MonoBehaviour
 {
     public GUIStyle rowSelectedStyle;
 	//for touch screen
-	int selected = (-1);
+	int selected = -1;
     float scrollVelocity;
     float timeTouchPhaseEnded;		// time of the most recent touch phase "ended" event
     float previousDelta;
@@ -125,13 +125,12 @@ public class Scene14	: MonoBehaviour
 	
     public virtual void  Update (){
         if (Input.touchCount != 1) {
-            selected = (-1);
+            selected = -1;
 
             if (scrollVelocity != 0.0f) {
                 //  slow down...
 
-                float t;
-                t = Time.time;
+                float t = Time.time;
                 t -= timeTouchPhaseEnded;
                 t /= inertiaDuration;
                 scrollPosition.y += Mathf.Lerp(scrollVelocity, 0, t) * Time.deltaTime;
@@ -155,12 +154,12 @@ public class Scene14	: MonoBehaviour
 
             } else if (touch.phase == UnityEngine.TouchPhase.Canceled) {
 
-                selected = (-1);
+                selected = -1;
                 previousDelta = 0;
 
             } else if (touch.phase == UnityEngine.TouchPhase.Moved) {
 
-                selected = (-1);
+                selected = -1;
                 previousDelta = touch.deltaPosition.y;
  				//Clothes
                scrollPosition.y += touch.deltaPosition.y;
@@ -169,7 +168,7 @@ public class Scene14	: MonoBehaviour
 
                 // A tap that never moved keeps the row index from Began. Any Moved phase sets
                 // selected to -1, so a drag is never treated as a selection.
-                if (selected > (-1)) {
+                if (selected > -1) {
                     Debug.Log("Player selected row " + selected);
                 } else {
                     // This is the velocity from the final frame of the swipe, in pixels per

@@ -22,11 +22,11 @@ public class Target : MonoBehaviour
 	public virtual IEnumerator OnTriggerEnter()
 	{
 		hitEffect.transform.position = transform.position;
-		hitEffect.startColor = new Color(UnityEngine.Random.Range((float)0, 1f), UnityEngine.Random.Range((float)0, 1f), UnityEngine.Random.Range((float)0, 1f));
+		hitEffect.startColor = new Color(UnityEngine.Random.Range(0f, 1f), UnityEngine.Random.Range(0f, 1f), UnityEngine.Random.Range(0f, 1f));
 		hitEffect.Emit(30);
 		yield return null;
 		// z stays 0, so the target only moves within the x/y plane.
-		Vector3 pos = new Vector3(UnityEngine.Random.Range(minX, maxX), UnityEngine.Random.Range(minY, maxY), (float)0);
+		Vector3 pos = new Vector3(UnityEngine.Random.Range(minX, maxX), UnityEngine.Random.Range(minY, maxY), 0);
 		transform.position = pos;
 	}
 }
