@@ -52,10 +52,10 @@ public class Scene06 : UnityEngine.MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = skin;
-        // The layout uses a 1280-wide virtual canvas; at 2560 px wide, v = 2.
-        float v = ((float)Screen.width)/1280;
-        Matrix4x4 w = Matrix4x4.Scale(new Vector3(v,v,v));
-        GUI.matrix = w;
+        // The layout uses a 1280-wide virtual canvas; at 2560 px wide, ratio = 2.
+        float ratio = ((float)Screen.width)/1280;
+        Matrix4x4 scaling = Matrix4x4.Scale(new Vector3(ratio,ratio,ratio));
+        GUI.matrix = scaling;
         GUI.DrawTexture(new Rect(0.0f,0.0f,1280.0f,800.0f), background);
         GUI.DrawTextureWithTexCoords(new Rect(512,272,256,256), backgroundImage, new Rect(offsetX,offsetY,0.0625f,0.0625f));
     }

@@ -95,9 +95,9 @@ public class Scene07 : UnityEngine.MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = skin;
-        float v = ((float)Screen.width)/1280;
-        Matrix4x4 w = Matrix4x4.Scale(new Vector3(v,v,v));
-        GUI.matrix = w;
+        float ratio = ((float)Screen.width)/1280;
+        Matrix4x4 scaling = Matrix4x4.Scale(new Vector3(ratio,ratio,ratio));
+        GUI.matrix = scaling;
         // The toolbar strip spans y 664–712 on the 1280x800 virtual canvas.
         GUI.DrawTexture(new Rect(0.0f,664.0f,1280.0f,48.0f), kuroami);
         if(GUI.Button(new Rect(4,668,216,40), camIcon))

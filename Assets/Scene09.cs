@@ -60,9 +60,9 @@ public class Scene09 : UnityEngine.MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = skin;
-        float v = ((float)Screen.width)/1280;
-        Matrix4x4 w = Matrix4x4.Scale(new Vector3(v,v,v));
-        GUI.matrix = w;
+        float ratio = ((float)Screen.width)/1280;
+        Matrix4x4 scaling = Matrix4x4.Scale(new Vector3(ratio,ratio,ratio));
+        GUI.matrix = scaling;
         GUI.DrawTexture(new Rect(0.0f,0.0f,1280.0f,752.0f), background);
         // Centred in the 1280x752 area: 512+128 = 640, 248+128 = 376.
         GUI.DrawTextureWithTexCoords(new Rect(512,248,256,256), backgroundImage, new Rect(offsetX,offsetY,0.0625f,0.0625f));

@@ -141,10 +141,10 @@ public class Scene11 : MonoBehaviour {
         // Every GUI coordinate below assumes a 1024-wide screen. A 2048-wide screen gives a factor
         // of 2.0, so a 290-wide button draws 580 wide. The same factor is used for height, so the
         // layout keeps its proportions.
-        float kin = Screen.width/1024.0f;
+        float ratio = Screen.width/1024.0f;
         //get the width of the screen
-        var kwa = Matrix4x4.Scale(new Vector3(kin, kin, kin));
-        GUI.matrix = kwa;
+        var scaling = Matrix4x4.Scale(new Vector3(ratio, ratio, ratio));
+        GUI.matrix = scaling;
         GUI.DrawTexture(new Rect(0, 0, 290, 768), backgroundImage);
         // The content rect is 900 tall, six rows of 150, and the viewport is 768, so the list can
         // scroll through 132 units.

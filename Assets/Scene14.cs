@@ -196,10 +196,10 @@ public class Scene14	: MonoBehaviour
 	
 		// The GUI is laid out for a 1024-wide screen and scaled by the same factor on both axes.
 		// On a 2048-wide screen the factor is 2, so the x=750 panel is drawn at 1500.
-		float SolutionW = Screen.width/sw;
+		float ratio = Screen.width/sw;
 	
 		//スケーリング作成
-		Matrix4x4 scalingMatrix = Matrix4x4.Scale(new Vector3(SolutionW,SolutionW,SolutionW));
+		Matrix4x4 scalingMatrix = Matrix4x4.Scale(new Vector3(ratio,ratio,ratio));
 	
 		//スケーリング適用
 		GUI.matrix = scalingMatrix;

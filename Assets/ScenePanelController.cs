@@ -135,9 +135,9 @@ public class ScenePanelController : MonoBehaviour
         // Layout is in 1280-wide design units. On a 1920-wide screen the factor is 1.5, so the
         // 260-wide panel draws 390 pixels wide. Height uses the same factor, so other aspect
         // ratios change the vertical fit.
-        float f_ManualSizedConstant = Screen.width / 1280.0f;
-        Matrix4x4 aTmpMatrix = Matrix4x4.Scale(new Vector3(f_ManualSizedConstant, f_ManualSizedConstant, f_ManualSizedConstant));
-        GUI.matrix = aTmpMatrix;
+        float ratio = Screen.width / 1280.0f;
+        Matrix4x4 scaling = Matrix4x4.Scale(new Vector3(ratio, ratio, ratio));
+        GUI.matrix = scaling;
         GUI.depth = 3;
         // The group moves with rectPos, so the six view buttons slide in together. Each is 112
         // tall, stacked at 0, 112 … 560, filling 672 of the 752-high group.

@@ -253,8 +253,8 @@ public void  OnGUI (){
     GUI.skin = skin;
 	// The layout uses a 1280-wide space scaled evenly by screen width. At 1920 the factor is 1.5,
 	// so the 250x752 panel draws at 375x1128.
-	float yohaku = Screen.width /1280f;
-    Matrix4x4 svMat = Matrix4x4.Scale(new Vector3 (yohaku,yohaku,yohaku));
+	float ratio = Screen.width /1280f;
+    Matrix4x4 svMat = Matrix4x4.Scale(new Vector3 (ratio,ratio,ratio));
     GUI.matrix = svMat;
 
 		GUI.depth = 3;
