@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -48,7 +47,7 @@ public class Roll02 : MonoBehaviour
 		slidervalue3 = GUI.VerticalSlider(new Rect(1180f, 178f, 40f, 396f), slidervalue3, 53f, 13f);
 		if (GUI.changed)
 		{
-			Debug.Log(RuntimeServices.op_Addition("slidervalue3 ", Mathf.Floor(slidervalue3)));
+			Debug.Log("slidervalue3 " + Mathf.Floor(slidervalue3));
 			Camera.main.fieldOfView = Mathf.Floor(slidervalue3);
 			// Offsets scale inversely with the field of view. At 33 the value is 2607/16.5/158 =
 			// 1, giving plane x -86 and camera x 66. At 13 the plane goes to about -218.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Keeps the parts of four kitchen units (the tokaObj, toka2Obj, toka3Obj and toka4Obj groups)
@@ -1508,9 +1507,8 @@ public class RoomController : MonoBehaviour
 		// controller's Update stays paused until the slider is let go.
 		if (GUI.changed)
 		{
-			// Boo runtime string concatenation. It logs once for each event that changes the
-			// slider.
-			Debug.Log(RuntimeServices.op_Addition("slidervalue ", slidervalue));
+			// Logs once for each event that changes the slider.
+			Debug.Log("slidervalue " + slidervalue);
 			float num2 = slidervalue;
 			// A turn about z alone: z takes the slider value and w keeps the quaternion at unit
 			// length, so the rotation depends on the slider only.
