@@ -8,8 +8,7 @@ public class FileResize : MonoBehaviour
 		// Each call builds a new AndroidJavaClass bridge to the Java class, which the caller
 		// disposes; the name must match the plugin's package and class exactly or the lookup
 		// fails at runtime.
-		AndroidJavaClass playerClass = new AndroidJavaClass ("com.unity3d.resize.FileResize");
-		return playerClass;
+		return new AndroidJavaClass ("com.unity3d.resize.FileResize");
 	}
 
 	public static void Install(int ox, int oy, int width, int height) { 
@@ -30,8 +29,7 @@ public class TextOverlay : MonoBehaviour
 {
 	private static AndroidJavaClass GetPluginClass()
 	{
-		AndroidJavaClass playerClass = new AndroidJavaClass ("com.unity3d.plugin.TextOverlayK");
-		return playerClass;
+		return new AndroidJavaClass ("com.unity3d.plugin.TextOverlayK");
 	}
 
 	/// <summary>
