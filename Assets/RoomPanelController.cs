@@ -281,76 +281,64 @@ public class RoomPanelController : MonoBehaviour {
 					
 					// Each axis is set through a copy because localScale returns a struct.
 					// Changing a field on the returned value would not reach the transform.
-					var sxR = 1;
 					var sxS = atObj.transform.localScale;
-					sxS.x = sxR;
+					sxS.x = 1;
 					atObj.transform.localScale = sxS;
 					
 			
-						var syR = 1;
 						var syS = atObj.transform.localScale;
-						syS.y = syR;
+						syS.y = 1;
 						atObj.transform.localScale = syS;
 						
-						var szR = 1;
 						var szS = atObj.transform.localScale;
-						szS.z = szR;
+						szS.z = 1;
 						atObj.transform.localScale = szS;
 						
 					
 				}else if (TransformRight.transform.localScale.x == 1){
 					
-						var sxL = 1;
 						var sx1S = atObj.transform.localScale;
-						sx1S.x = sxL;
+						sx1S.x = 1;
 						atObj.transform.localScale = sx1S;
 						
 						
-						var sy1L = 1;
 						var sy1S = atObj.transform.localScale;
-						sy1S.y = sy1L;
+						sy1S.y = 1;
 						atObj.transform.localScale = sy1S;
 						
-						var sz1L = 1;
 						var sz1S = atObj.transform.localScale;
-						sz1S.z = sz1L;
+						sz1S.z = 1;
 						atObj.transform.localScale = sz1S;
 						
 						
 						
 				}else if (TransformZLeft.transform.localScale.x == 1){
 					
-						var sxZL = 1;
 						var sxZS = atObj.transform.localScale;
-						sxZS.x = sxZL;
+						sxZS.x = 1;
 						atObj.transform.localScale = sxZS;
 						
 						
-						var syZL = 1;
 						var syZS = atObj.transform.localScale;
-						syZS.y = syZL;
+						syZS.y = 1;
 						atObj.transform.localScale = syZS;
 						
-						var szZL = 1;
 						var szZS = atObj.transform.localScale;
-						szZS.z = szZL;
+						szZS.z = 1;
 						atObj.transform.localScale = szZS;
 						
 				}else if(TransformZRight.transform.localScale.x == 1){
 					
-						var sxZR = 1;
 						var sxZR2 = atObj.transform.localScale;
-						sxZR2.x = sxZR;
+						sxZR2.x = 1;
 						atObj.transform.localScale = sxZR2;
 						
-						var syZR = 1;
 						var syZR2 = atObj.transform.localScale;
-						syZR2.y = syZR;
+						syZR2.y = 1;
 						atObj.transform.localScale = syZR2;
 						
-						var szZR = 1;
 						var szZR2 = atObj.transform.localScale;
-						szZR2.z = szZR;
+						szZR2.z = 1;
 						atObj.transform.localScale = szZR2;
 				}
 				
@@ -854,19 +842,16 @@ public class RoomPanelController : MonoBehaviour {
 				// A scale of 0 on all three axes hides the helper without deactivating it.
 				// Deactivating it would make GameObject.Find("atari") return null on the next
 				// frame.
-				var sX = 0;
 				var sXc = atObj.transform.localScale;
-				sXc.x = sX;
+				sXc.x = 0;
 				atObj.transform.localScale = sXc;
 				
-				var sY = 0;
 				var sYc = atObj.transform.localScale;
-				sYc.y = sY;
+				sYc.y = 0;
 				atObj.transform.localScale = sYc;
 				
-				var sZ = 0;
 				var sZc = atObj.transform.localScale;
-				sZc.z = sZ;
+				sZc.z = 0;
 				atObj.transform.localScale = sZc;
 				
 				// Two restore shaders are used. Slot 3 (body) and slot 7 in every group get
