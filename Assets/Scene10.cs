@@ -196,7 +196,7 @@ public class Scene10 : MonoBehaviour
 		// tex and wall keep their last values between iterations. wall is only read for the E20
 		// rows, which always set it first.
 		Texture	tex 		= null;
-		int 	listsize;
+		int 	row;
 		string 	apttext		= null;
 		int		wakuY_OG 	= 0;
 		Texture	wall		= null;
@@ -217,135 +217,135 @@ public class Scene10 : MonoBehaviour
 		
 		// There are 25 rows, 50 px apart. Row n sits at n * 50, from 0 for row 0 to 1200 for row
 		// 24. This fills the 1250 px content height.
-		for (listsize=0; listsize<25; listsize++) 
+		for (row=0; row<25; row++) 
 		{
 			// パーツリスト
-			if(listsize == 0)
+			if(row == 0)
 			{
 				tex 	= X40WalnutTexture;
 				apttext = " X40 リアロウォールナット";
 				wakuY_OG= 0;
 			}
-			else if(listsize == 1)
+			else if(row == 1)
 			{
 				tex 	= X40CherryTexture;
 				apttext	= " X40 リアロチェリー";
 				wakuY_OG= 50;
 			}
-			else if(listsize == 2)
+			else if(row == 2)
 			{
 				tex 	= X40OakTexture;
 				apttext	= " X40 リアロオーク";
 				wakuY_OG= 100;
 			}
-			else if(listsize == 3)
+			else if(row == 3)
 			{
 				tex 	= X40MapleTexture;
 				apttext	= " X40 リアロメープル";
 				wakuY_OG= 150;
 			}
 			
-			else if(listsize == 4)
+			else if(row == 4)
 			{
 				tex 	= Rm30BrownTexture;
 				apttext	= " Reforms ブラウン";
 				wakuY_OG= 200;
 			}
-			else if(listsize == 5)
+			else if(row == 5)
 			{
 				tex 	= Rm30SmokyRedTexture;
 				apttext	= " Reforms スモーキーレッド";
 				wakuY_OG= 250;
 			}
-			else if(listsize == 6)
+			else if(row == 6)
 			{
 				tex 	= Rm30BeigeTexture;
 				apttext	= " Reforms ベージュ";
 				wakuY_OG= 300;
 			}
-			else if(listsize == 7)
+			else if(row == 7)
 			{
 				tex 	= Rm30WhiteTexture;
 				apttext	= " Reforms ホワイト";
 				wakuY_OG= 350;
 			}
-			else if(listsize == 8)
+			else if(row == 8)
 			{
 				tex 	= Rm30BlueTexture;
 				apttext	= " Reforms ブルー";
 				wakuY_OG= 400;
 			}
-			else if(listsize == 9)
+			else if(row == 9)
 			{
 				tex 	= Rm30PinkTexture;
 				apttext	= " Reforms ピンク";
 				wakuY_OG= 450;
 			}
-			else if(listsize == 10)
+			else if(row == 10)
 			{
 				tex 	= Rm30YellowTexture;
 				apttext	= " Reforms イエロー";
 				wakuY_OG= 500;
 			}
 			
-			else if(listsize == 11)
+			else if(row == 11)
 			{
 				tex 	= V30DarkTexture;
 				apttext	= " V30 エクセルダーク";
 				wakuY_OG= 550;
 			}
-			else if(listsize == 12)
+			else if(row == 12)
 			{
 				tex 	= V30MediumTexture;
 				apttext	= " V30 エクセルミディアム";
 				wakuY_OG= 600;
 			}
-			else if(listsize == 13)
+			else if(row == 13)
 			{
 				tex 	= V30LightTexture;
 				apttext	= " V30 エクセルライト";
 				wakuY_OG= 650;
 			}
-			else if(listsize == 14)
+			else if(row == 14)
 			{
 				tex 	= V30WhiteTexture;
 				apttext	= " V30 エクセルホワイト";
 				wakuY_OG= 700;
 			}
 			
-			else if(listsize == 15)
+			else if(row == 15)
 			{
 				tex 	= L20MiddleGreyTexture;
 				apttext	= " L20 ミドルグレー";
 				wakuY_OG= 750;
 			}
-			else if(listsize == 16)
+			else if(row == 16)
 			{
 				tex 	= L20YellowTexture;
 				apttext	= " L20 イエロー";
 				wakuY_OG= 800;
 			}
-			else if(listsize == 17)
+			else if(row == 17)
 			{
 				tex 	= L20BeigeTexture;
 				apttext	= " L20 ベージュ";
 				wakuY_OG= 850;
 			}
-			else if(listsize == 18)
+			else if(row == 18)
 			{
 				tex 	= L20BeautyWhiteTexture;
 				apttext	= " L20 ビューティホワイト";
 				wakuY_OG= 900;
 			}
             
-			else if(listsize == 19)
+			else if(row == 19)
             {
 				tex 	= E20DarkTexture;
 				wall 	= V30DarkTexture;
 				apttext	= " E20 エクセルダーク";
 				wakuY_OG= 950;
             }
-            else if(listsize == 20)
+            else if(row == 20)
             {
 				tex 	= E20MediumTexture;
 				wall 	= V30MediumTexture;
@@ -353,7 +353,7 @@ public class Scene10 : MonoBehaviour
 				
 				wakuY_OG= 1000;
             }
-            else if(listsize == 21)
+            else if(row == 21)
             {
 				tex 	= E20LightTexture;
 				wall 	= V30LightTexture;
@@ -361,7 +361,7 @@ public class Scene10 : MonoBehaviour
 				
 				wakuY_OG= 1050;
             }
-            else if(listsize == 22)
+            else if(row == 22)
             {
 				tex 	= E20WhiteTexture;
 				wall 	= V30WhiteTexture;
@@ -370,13 +370,13 @@ public class Scene10 : MonoBehaviour
 				wakuY_OG= 1100;
 			}
 			
-			else if(listsize == 23)
+			else if(row == 23)
 			{
 				tex 	= I10DarkGreyTexture;
 				apttext	= " I10 ダークグレー";
 				wakuY_OG= 1150;
 			}
-			else if(listsize == 24)
+			else if(row == 24)
 			{
 				tex 	= I10WhiteTexture;
 				apttext	= " I10 ホワイト";
